@@ -1,0 +1,85 @@
+using AutocompleteMenuNS;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
+
+namespace DatabaseTools
+{
+    /// <summary>
+    /// Builds the autocomplete list from six word files in the snippets folder.
+    /// </summary>
+    public class Intellisense
+    {
+        public List<AutocompleteItem> Snippets = new List<AutocompleteItem>();
+
+        // read lists of snippets from snippets folder
+        public void ReadSnippets(bool capitalize)
+        {
+            Snippets.Clear();
+            using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\types.txt"))
+            {
+                string data = sr.ReadToEnd();
+                // Each single whitespace character separates words. The file's own casing is
+                // replaced by upper or lower case according to capitalize.
+                string[] items = Regex.Split(data, @"[\s\r\n]");
+                foreach (string item in items)
+                {
+                    int img = 0;           
+                    // ImageIndex marks the word's category by its source file: 0 for types, 1 ddl,
+                    // 2 dml, 3 functions, 4 operator and 5 keywords.
+                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                }
+            }
+            using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\ddl.txt"))
+            {
+                string data = sr.ReadToEnd();
+                string[] items = Regex.Split(data, @"[\s\r\n]");
+                foreach (string item in items)
+                {
+                    int img = 1;         
+                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                }
+            }
+            using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\dml.txt"))
+            {
+                string data = sr.ReadToEnd();
+                string[] items = Regex.Split(data, @"[\s\r\n]");
+                foreach (string item in items)
+                {
+                    int img = 2;
+                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                }
+            }
+            using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\functions.txt"))
+            {
+                string data = sr.ReadToEnd();
+                string[] items = Regex.Split(data, @"[\s\r\n]");
+                foreach (string item in items)
+                {
+                    int img = 3;
+                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                }
+            }
+            using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\operator.txt"))
+            {
+                string data = sr.ReadToEnd();
+                string[] items = Regex.Split(data, @"[\s\r\n]");
+                foreach (string item in items)
+                {
+                    int img = 4;
+                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                }
+            }
+            using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\keywords.txt"))
+            {
+                string data = sr.ReadToEnd();
+                string[] items = Regex.Split(data, @"[\s\r\n]");
+                foreach (string item in items)
+                {
+                    int img = 5;
+                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                }
+            }
+        }
+    }
+}

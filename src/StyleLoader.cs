@@ -1,0 +1,160 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Xml;
+
+namespace DatabaseTools
+{
+
+    /// <summary>
+    /// Reads the current theme's colors once, in the constructor. A property stays at its default
+    /// (Color.Empty, or 0 for FontSize) when its section is absent from the file.
+    /// </summary>
+    public class StyleLoader
+    {
+        public Color EditorBackground { get; set; }
+        public Color EditorForeground { get; set; }
+        public Color CaretColor { get; set; }
+        public Color LineNumberBackground { get; set; }
+        public Color LineNumberForeground { get; set; }
+        public Color SelectionBackground { get; set; }
+        public Color SelectionForeGround { get; set; }
+        public int FontSize { get; set; }
+        public Color Comment { get; set; }
+        public Color CommentLine { get; set; }
+        public Color CommentDoc { get; set; }
+        public Color Numbers { get; set; }
+        public Color Characters { get; set; }
+        public Color Strings { get; set; }
+        public Color Word0 { get; set; }
+        public Color Word2 { get; set; }
+        public Color User1 { get; set; }
+        public Color User2 { get; set; }
+        public Color User3 { get; set; }
+        public Color Operators { get; set; }
+        public Color DataTypes { get; set; }
+        public Color ConsoleBackground { get; set; }
+        public Color ConsoleForeground { get; set; }
+        public Color ConsoleInfo { get; set; }
+        public Color ConsoleWarn { get; set; }
+        public Color ConsoleWarnText { get; set; }
+        public Color ConsoleAction { get; set; }
+        public Color ConsoleActionText { get; set; }
+        public Color ConsoleError { get; set; }
+
+        public StyleLoader()
+        {
+            ParseInner();
+        }
+
+        /// <summary>
+        /// Overwrites theme.txt with the bare theme file name. UseTheme reads back only the first
+        /// line, so the name must not contain a line break.
+        /// </summary>
+        public static void SaveTheme(string theme)
+        {
+            using(var writer = new StreamWriter(AppData.SettingsPath + "\\theme.txt"))
+            {
+                writer.Write(theme);
+            }
+        }
+
+        public static string UseTheme()
+        {
+            // First() throws InvalidOperationException when theme.txt is empty, and a missing file
+            // throws as well.
+            var title = File.ReadLines(AppData.SettingsPath + "\\theme.txt").First();
+            return title;
+        }
+
+        public static System.Collections.Generic.List<string> GetThemeFiles()
+        {
+            // The extension match is case-sensitive, so "Dark.XML" is not listed.
+            var fileNames = Directory.GetFiles(AppData.ThemesPath, "*.*", SearchOption.AllDirectories)
+                .Where(file => new string[] { ".xml" }.Contains(Path.GetExtension(file)))
+                .ToList();
+
+            System.Collections.Generic.List<string> entries = new System.Collections.Generic.List<string>();
+
+            // Keep only the file name, not the full path.
+            foreach (var filePath in fileNames)
+            {
+                var fileName = Path.GetFileName(filePath);
+                entries.Add(fileName);
+            }
+
+            return entries;
+        }
+
+
+        /// <summary>
+        /// Opens the file named in theme.txt under ThemesPath. If a section repeats, its last
+        /// occurrence wins. A missing child element makes the indexer return null, which throws
+        /// NullReferenceException.
+        /// </summary>
+        private void ParseInner()
+        {
+            XmlDocument cardDoc = new XmlDocument();
+            cardDoc.Load(AppData.ThemesPath + "\\" + UseTheme());
+
+            var editor = cardDoc.SelectNodes("/theme/editor");
+            var codes = cardDoc.SelectNodes("/theme/code");
+            var console = cardDoc.SelectNodes("/theme/console");
+
+            foreach (XmlNode n in editor)
+            {
+                EditorBackground = ToHex(n["background"].InnerText);
+                EditorForeground = ToHex(n["forecolor"].InnerText);
+                CaretColor = ToHex(n["caret"].InnerText);
+                // The value must be an integer string such as "10"; "10.5" throws FormatException.
+                FontSize = Convert.ToInt32(n["fontsize"].InnerText);
+
+                LineNumberBackground = ToHex(n["linenumberbg"].InnerText);
+                LineNumberForeground = ToHex(n["linenumberfg"].InnerText);
+
+                SelectionBackground = ToHex(n["selectionbg"].InnerText);
+                SelectionForeGround = ToHex(n["selectionfg"].InnerText);
+            }
+
+            foreach (XmlNode codes_ in codes)
+            {
+                Comment = ToHex(codes_["comment"].InnerText);
+                CommentDoc = ToHex(codes_["commentdoc"].InnerText);
+                CommentLine = ToHex(codes_["commentline"].InnerText);
+                Numbers = ToHex(codes_["number"].InnerText);
+                Characters = ToHex(codes_["character"].InnerText);
+                Strings = ToHex(codes_["string"].InnerText);
+                Word0 = ToHex(codes_["word"].InnerText);
+                Word2 = ToHex(codes_["word2"].InnerText);
+                User1 = ToHex(codes_["user1"].InnerText);
+                User2 = ToHex(codes_["user2"].InnerText);
+                User3 = ToHex(codes_["user3"].InnerText);
+                Operators = ToHex(codes_["operator"].InnerText);
+                DataTypes = ToHex(codes_["types"].InnerText);
+            }
+
+            foreach (XmlNode console_ in console)
+            {
+                ConsoleBackground = ToHex(console_["background"].InnerText);
+                ConsoleForeground = ToHex(console_["foreground"].InnerText);
+                ConsoleInfo = ToHex(console_["info"].InnerText);
+                ConsoleWarn = ToHex(console_["warn"].InnerText);
+                ConsoleWarnText = ToHex(console_["warntext"].InnerText);
+                ConsoleError = ToHex(console_["err"].InnerText);
+                ConsoleAction = ToHex(console_["action"].InnerText);
+                ConsoleActionText = ToHex(console_["actiontext"].InnerText);
+            }
+        }
+
+        /// <summary>
+        /// Accepts HTML color text: "#1E1E1E" gives RGB(30, 30, 30), and "#FFF" and named colors
+        /// such as "White" also parse. Malformed text throws.
+        /// </summary>
+        private Color ToHex(string color) 
+        {
+            return ColorTranslator.FromHtml(color);
+        }
+    }
+
+}
