@@ -1,0 +1,224 @@
+// Stand-in for the ScintillaNET editor control, which no registry here serves and which needs a
+// Windows-only native DLL. It is built on RichTextBox and holds only the members that QueryPad,
+// its designer, Indention and ScintillaWrapper call. Positions count characters and lines end
+// with '\n'. Enter, Tab and Backspace act at key down, as in the real control, and typed text
+// passes through InsertCheck. Colouring the SQL by lexer and keyword lists is the renderer's
+// part and is not rebuilt: the lexer, keyword lists and per-style colours are kept, not drawn.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ScintillaNET
+{
+    public enum Lexer { Null, Sql }
+
+    public enum WrapMode { None, Word }
+
+    public class CharAddedEventArgs : EventArgs
+    {
+        public CharAddedEventArgs(int ch) { Char = ch; }
+        public int Char { get; }
+    }
+
+    public class InsertCheckEventArgs : EventArgs
+    {
+        public InsertCheckEventArgs(int position, string text) { Position = position; Text = text; }
+        public int Position { get; }
+        public string Text { get; set; }
+    }
+
+    public class Style
+    {
+        public const int Default = 32;
+        public const int LineNumber = 33;
+
+        public static class Sql
+        {
+            public const int Comment = 1, CommentLine = 2, CommentDoc = 3, Number = 4, Word = 5, String = 6,
+                Character = 7, Word2 = 16, User1 = 19, User2 = 20, User3 = 21, User4 = 22;
+        }
+
+        public string Font { get; set; } = "Courier New";
+        public int Size { get; set; } = 10;
+        public Color BackColor { get; set; } = Color.White;
+        public Color ForeColor { get; set; } = Color.Black;
+    }
+
+    public class Margin
+    {
+        public int Width { get; set; }
+    }
+
+    public class Line
+    {
+        private readonly Scintilla owner;
+        private readonly int index;
+
+        internal Line(Scintilla owner, int index) { this.owner = owner; this.index = index; }
+
+        // The position of the line's first character.
+        public int Position => owner.PositionFromLine(index);
+
+        // The line's text with its line end.
+        public string Text
+        {
+            get
+            {
+                var text = owner.Text;
+                int start = owner.PositionFromLine(index), end = text.IndexOf('\n', start);
+                return end < 0 ? text.Substring(start) : text.Substring(start, end - start + 1);
+            }
+        }
+    }
+
+    public class LineCollection
+    {
+        private readonly Scintilla owner;
+        internal LineCollection(Scintilla owner) { this.owner = owner; }
+        public Line this[int index] => new Line(owner, index);
+    }
+
+    public class Scintilla : RichTextBox
+    {
+        private const int SCI_SETLINEINDENTATION = 2126;
+        private const int SCI_GETLINEINDENTATION = 2127;
+        private const int TabWidth = 4;
+
+        private readonly string[] keywords = new string[9];
+        private Color selectionBackColor, selectionForeColor;
+
+        public event EventHandler<CharAddedEventArgs> CharAdded;
+        public event EventHandler<InsertCheckEventArgs> InsertCheck;
+
+        public Scintilla()
+        {
+            AcceptsTab = true;
+            DetectUrls = false;
+            Lines = new LineCollection(this);
+            for (var i = 0; i < Styles.Length; i++) Styles[i] = new Style();
+            for (var i = 0; i < Margins.Length; i++) Margins[i] = new Margin();
+        }
+
+        public new LineCollection Lines { get; }
+        public Style[] Styles { get; } = new Style[256];
+        public Margin[] Margins { get; } = new Margin[5];
+        public bool UseTabs { get; set; }
+        public Lexer Lexer { get; set; }
+        public Color CaretForeColor { get; set; }
+
+        public WrapMode WrapMode
+        {
+            get => WordWrap ? WrapMode.Word : WrapMode.None;
+            set => WordWrap = value == WrapMode.Word;
+        }
+
+        public int CurrentPosition => SelectionStart;
+        public int SelectionEnd => SelectionStart + SelectionLength;
+        public int CurrentLine => LineFromPosition(CurrentPosition);
+
+        public void SetSelectionBackColor(bool use, Color color) => selectionBackColor = use ? color : Color.Empty;
+        public void SetSelectionForeColor(bool use, Color color) => selectionForeColor = use ? color : Color.Empty;
+        public void SetKeywords(int set, string keywordList) => keywords[set] = keywordList;
+
+        public int LineFromPosition(int position)
+        {
+            var text = Text;
+            var line = 0;
+            for (var i = 0; i < position && i < text.Length; i++)
+                if (text[i] == '\n') line++;
+            return line;
+        }
+
+        internal int PositionFromLine(int line)
+        {
+            var text = Text;
+            var position = 0;
+            for (var i = 0; i < line; i++)
+            {
+                var end = text.IndexOf('\n', position);
+                if (end < 0) return text.Length;
+                position = end + 1;
+            }
+            return position;
+        }
+
+        public string GetTextRange(int position, int length) => Text.Substring(position, length);
+
+        public void GotoPosition(int position)
+        {
+            Select(position, 0);
+            ScrollToCaret();
+        }
+
+        // Copies the Default style into every style and shows its font and colours in the control.
+        public void StyleClearAll()
+        {
+            var d = Styles[Style.Default];
+            for (var i = 0; i < Styles.Length; i++)
+                Styles[i] = new Style { Font = d.Font, Size = d.Size, BackColor = d.BackColor, ForeColor = d.ForeColor };
+            Font = new Font(d.Font, d.Size);
+            BackColor = d.BackColor;
+            ForeColor = d.ForeColor;
+        }
+
+        // The two messages that Indention sends: a line's indentation in columns, set and read.
+        public IntPtr DirectMessage(int msg, IntPtr wParam, IntPtr lParam)
+        {
+            var line = wParam.ToInt32();
+            var lead = Lines[line].Text;
+            var width = lead.Length - lead.TrimStart(' ', '\t').Length;
+            var columns = 0;
+            for (var i = 0; i < width; i++)
+                columns = lead[i] == '\t' ? (columns / TabWidth + 1) * TabWidth : columns + 1;
+
+            if (msg == SCI_GETLINEINDENTATION) return new IntPtr(columns);
+            if (msg != SCI_SETLINEINDENTATION) return IntPtr.Zero;
+
+            var indent = Math.Max(0, lParam.ToInt32());
+            var indentText = UseTabs
+                ? new string('\t', indent / TabWidth) + new string(' ', indent % TabWidth)
+                : new string(' ', indent);
+            int start = Lines[line].Position, caret = SelectionStart;
+            Select(start, width);
+            SelectedText = indentText;
+            Select(Math.Max(start + indentText.Length, caret + indentText.Length - width), 0);
+            return IntPtr.Zero;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || ReadOnly || e.Control || e.Alt) return;
+
+            if (e.KeyCode == Keys.Enter) Insert("\n");
+            else if (e.KeyCode == Keys.Tab && !e.Shift) Insert(UseTabs ? "\t" : new string(' ', TabWidth));
+            else if (e.KeyCode == Keys.Back)
+            {
+                if (SelectionLength == 0 && SelectionStart > 0) Select(SelectionStart - 1, 1);
+                SelectedText = string.Empty;
+            }
+            else return;
+
+            e.Handled = true;
+            e.SuppressKeyPress = true;
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || ReadOnly || e.KeyChar < 32) return;
+
+            e.Handled = true;
+            Insert(e.KeyChar.ToString());
+            CharAdded?.Invoke(this, new CharAddedEventArgs(e.KeyChar));
+        }
+
+        // Text goes in through InsertCheck, whose handlers may change what is inserted.
+        private void Insert(string text)
+        {
+            var check = new InsertCheckEventArgs(SelectionStart, text);
+            InsertCheck?.Invoke(this, check);
+            SelectedText = check.Text;
+        }
+    }
+}
