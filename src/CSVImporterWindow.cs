@@ -18,7 +18,7 @@ namespace DatabaseTools
         public string InputTableNameRef { get; private set; } = string.Empty;
         public bool Commit { get; private set; }
 
-        public CSVImporterWindow() : base("Import CSV", 415, 210)
+        public CSVImporterWindow() : base("Import CSV", 415, 250)
         {
             AddLabel("CSV File", 10, 17);
             InputSource = AddTextBox(13, 36, 356, true);
@@ -26,8 +26,8 @@ namespace DatabaseTools
             AddLabel("Table Name", 10, 73);
             InputTableName = AddTextBox(13, 93, 388);
             LblStatus = AddLabel(string.Empty, 10, 130, Color.DarkGray);
-            AddButton("Cancel", 209, 168, (s, e) => Close());
-            AddButton("Import", 308, 168, BtnImport_Click);
+            AddButton("Cancel", 209, 177, (s, e) => Close());
+            AddButton("Import", 308, 177, BtnImport_Click);
         }
 
         private void BtnSource_Click(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace DatabaseTools
 
         public string DBSource { get; set; }
 
-        public LocalBackup() : base("Local Backup", 415, 210)
+        public LocalBackup() : base("Local Backup", 415, 250)
         {
             Icon = (Icon)new ComponentResourceManager(typeof(LocalBackup)).GetObject("$this.Icon");
             AddLabel("Database", 10, 17);
@@ -25,8 +25,8 @@ namespace DatabaseTools
             AddLabel("Destination Folder", 10, 73);
             InputDestPath = AddTextBox(13, 93, 356);
             AddFolderButton(377, 92, BtnDestination_Click);
-            AddButton("Cancel", 209, 168, (s, e) => Close());
-            AddButton("Backup", 308, 168, BtnBackup_Click);
+            AddButton("Cancel", 209, 177, (s, e) => Close());
+            AddButton("Backup", 308, 177, BtnBackup_Click);
             Load += (s, e) => InputSource.Text = DBSource;
         }
 

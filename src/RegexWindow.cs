@@ -24,15 +24,15 @@ namespace DatabaseTools
             set => Source = ContentOutput = value;
         }
 
-        public RegexWindow() : base("Find And Replace", 415, 210)
+        public RegexWindow() : base("Find And Replace", 415, 250)
         {
             AddLabel("Pattern", 10, 17);
             InputPattern = AddTextBox(13, 36, 388);
             AddLabel("Replacement", 10, 73);
             InputReplacement = AddTextBox(13, 93, 388);
             LblStatus = AddLabel(string.Empty, 10, 130, Color.DarkGray);
-            AddButton("Close", 209, 168, (s, e) => Close());
-            AddButton("Replace All", 308, 168, BtnReplaceAll_Click);
+            AddButton("Close", 209, 177, (s, e) => Close());
+            AddButton("Replace All", 308, 177, BtnReplaceAll_Click);
         }
 
         private void BtnReplaceAll_Click(object sender, EventArgs e)

@@ -43,10 +43,10 @@ namespace DatabaseTools
             InputAllowIndent = AddCheckBox("Auto-indent", 13, 98);
             InputAllowIndent.Checked = Convert.ToBoolean(Indention.SettingsKeyValuePairs["allow_indent"]);
             AddLabel("Opening char", 130, 101, Color.DarkGray);
-            InputIndentChar = AddTextBox(220, 98, 30);
+            InputIndentChar = AddTextBox(240, 98, 26);
             InputIndentChar.Text = Indention.SettingsKeyValuePairs["indent_char"];
-            AddLabel("Closing char", 270, 101, Color.DarkGray);
-            InputIndentClose = AddTextBox(360, 98, 30);
+            AddLabel("Closing char", 285, 101, Color.DarkGray);
+            InputIndentClose = AddTextBox(375, 98, 26);
             InputIndentClose.Text = Indention.SettingsKeyValuePairs["indent_close"];
 
             AddLabel("Editor Font", 10, 140);
@@ -63,8 +63,8 @@ namespace DatabaseTools
             InputOpenInBrowser.Checked = OpenInBrowser();
 
             LblStatus = AddLabel(string.Empty, 10, 300, Color.FromArgb(254, 214, 136));
-            AddButton("Cancel", 209, 358, (s, e) => Close());
-            AddButton("Apply", 308, 358, BtnApply_Click);
+            AddButton("Cancel", 209, 327, (s, e) => Close());
+            AddButton("Apply", 308, 327, BtnApply_Click);
         }
 
         public static bool OpenInBrowser() => Convert.ToBoolean(GetSetting("open_in_browser"));
