@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -71,14 +70,17 @@ namespace DatabaseTools
 
         private static void Append(string tag, Color tagColor, string message, Color textColor)
         {
-            foreach (var part in new[] { Tuple.Create(tag, tagColor), Tuple.Create(message + "\n", textColor) })
-            {
-                Console.SelectionStart = Console.TextLength;
-                Console.SelectionLength = 0;
-                Console.SelectionColor = part.Item2;
-                Console.AppendText(part.Item1);
-            }
+            Write(tag, tagColor);
+            Write(message + "\n", textColor);
             Console.ScrollToCaret();
+        }
+
+        private static void Write(string text, Color color)
+        {
+            Console.SelectionStart = Console.TextLength;
+            Console.SelectionLength = 0;
+            Console.SelectionColor = color;
+            Console.AppendText(text);
         }
     }
 }

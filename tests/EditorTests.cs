@@ -11,8 +11,6 @@ namespace DatabaseTools.Tests
     // The editor stand-in, auto-indent, autocomplete and the caps button, as QueryPad joins them.
     public class EditorTests
     {
-        private static Scintilla Editor(QueryPad pad) => Get<Scintilla>(pad, "ScintillaPad");
-
         [Fact]
         public void EditButtonsUndoRedoCutCopyPasteSelectAll() => Run(() =>
         {

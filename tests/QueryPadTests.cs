@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ScintillaNET;
 using Xunit;
 using static DatabaseTools.Tests.Ui;
 
@@ -17,7 +16,7 @@ namespace DatabaseTools.Tests
         {
             using (var pad = Pad())
             {
-                Assert.Equal(ColorTranslator.FromHtml("#1E1E1E").ToArgb(), Get<Scintilla>(pad, "ScintillaPad").BackColor.ToArgb());
+                Assert.Equal(ColorTranslator.FromHtml("#1E1E1E").ToArgb(), Editor(pad).BackColor.ToArgb());
                 Assert.Equal(ColorTranslator.FromHtml("#2A2A2C").ToArgb(), Get<RichTextBox>(pad, "LogBox").BackColor.ToArgb());
                 Assert.Contains(Get<Intellisense>(pad, "CodeAutoComplete").Snippets, s => s.Text == "select" && s.ImageIndex == 2);
                 Log.Inf("console check");
@@ -30,7 +29,7 @@ namespace DatabaseTools.Tests
         {
             using (var pad = Pad())
             {
-                var editor = Get<Scintilla>(pad, "ScintillaPad");
+                var editor = Editor(pad);
                 Key(editor, Keys.F5);
                 Assert.Equal(Log.Kind.Warn, Log.LogHistory.Last().Key);
 
@@ -82,7 +81,7 @@ namespace DatabaseTools.Tests
             {
                 using (var pad = Pad())
                 {
-                    var editor = Get<Scintilla>(pad, "ScintillaPad");
+                    var editor = Editor(pad);
                     editor.Text = "SELECT 1;";
                     Run(() => Key(editor, Keys.Control | Keys.S), Pick(file));
                     Assert.Equal("SELECT 1;", File.ReadAllText(file));
@@ -134,7 +133,7 @@ namespace DatabaseTools.Tests
             {
                 using (var pad = Connected(Database()))
                 {
-                    Get<Scintilla>(pad, "ScintillaPad").Text = "SELECT * FROM people";
+                    Editor(pad).Text = "SELECT * FROM people";
                     Click(pad, "BtnRun_Click");
                     Run(() => Click(pad, "BtnExportCSV_Click"), Pick(file));
                 }
@@ -154,7 +153,7 @@ namespace DatabaseTools.Tests
                 Assert.Equal("Connect To Database", Get<Label>(pad, "LblConnectToDb").Text);
                 Assert.Equal("Database Disconnected.", Get<Label>(pad, "LblDbStat").Text);
                 Assert.Empty(Get<ListView>(pad, "TablesListView").Items);
-                Key(Get<Scintilla>(pad, "ScintillaPad"), Keys.F5);
+                Key(Editor(pad), Keys.F5);
                 Assert.Equal(Log.Kind.Warn, Log.LogHistory.Last().Key);
             }
         });

@@ -86,6 +86,8 @@ namespace DatabaseTools.Tests
             return pad;
         }
 
+        public static ScintillaNET.Scintilla Editor(QueryPad pad) => Get<ScintillaNET.Scintilla>(pad, "ScintillaPad");
+
         public static object Call(object target, string method, params object[] args)
         {
             var type = target as Type ?? target.GetType();

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ScintillaNET;
 using Xunit;
 using static DatabaseTools.Tests.Ui;
 
@@ -12,8 +11,6 @@ namespace DatabaseTools.Tests
     // The windows that QueryPad opens: settings, find and replace, CSV import, backups.
     public class WindowTests
     {
-        private static Scintilla Editor(QueryPad pad) => Get<Scintilla>(pad, "ScintillaPad");
-
         // Runs a test that changes the shipped settings, then puts them back.
         private static void WithSettings(Action test)
         {
