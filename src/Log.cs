@@ -70,12 +70,12 @@ namespace DatabaseTools
 
         private static void Append(string tag, Color tagColor, string message, Color textColor)
         {
-            Write(tag, tagColor);
-            Write(message + "\n", textColor);
+            AppendColored(tag, tagColor);
+            AppendColored(message + "\n", textColor);
             Console.ScrollToCaret();
         }
 
-        private static void Write(string text, Color color)
+        private static void AppendColored(string text, Color color)
         {
             Console.SelectionStart = Console.TextLength;
             Console.SelectionLength = 0;
