@@ -109,8 +109,7 @@ namespace DatabaseTools.Tests
             throw new MissingFieldException(field);
         }
 
-        public static void Key(Control control, Keys keys) =>
-            typeof(Control).GetMethod("OnKeyDown", Any).Invoke(control, new object[] { new KeyEventArgs(keys) });
+        public static void Key(Control control, Keys keys) => Call(control, "OnKeyDown", new KeyEventArgs(keys));
 
         // Types the text as a user would: Enter at key down, other chars as key presses.
         public static void Type(Control control, string text)
@@ -118,7 +117,7 @@ namespace DatabaseTools.Tests
             foreach (var c in text)
             {
                 if (c == '\n') Key(control, Keys.Enter);
-                else typeof(Control).GetMethod("OnKeyPress", Any).Invoke(control, new object[] { new KeyPressEventArgs(c) });
+                else Call(control, "OnKeyPress", new KeyPressEventArgs(c));
             }
         }
 

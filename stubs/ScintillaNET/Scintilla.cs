@@ -3,7 +3,8 @@
 // its designer, Indention and ScintillaWrapper call. Positions count characters and lines end
 // with '\n'. Enter, Tab and Backspace act at key down, as in the real control, and typed text
 // passes through InsertCheck. Colouring the SQL by lexer and keyword lists is the renderer's
-// part and is not rebuilt: the lexer, keyword lists and per-style colours are kept, not drawn.
+// part and is not rebuilt: the lexer and per-style colours are kept, the keyword lists and
+// selection colours are taken and dropped, and none of them is drawn.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -84,9 +85,6 @@ namespace ScintillaNET
         private const int SCI_GETLINEINDENTATION = 2127;
         private const int TabWidth = 4;
 
-        private readonly string[] keywords = new string[9];
-        private Color selectionBackColor, selectionForeColor;
-
         public event EventHandler<CharAddedEventArgs> CharAdded;
         public event EventHandler<InsertCheckEventArgs> InsertCheck;
 
@@ -116,9 +114,9 @@ namespace ScintillaNET
         public int SelectionEnd => SelectionStart + SelectionLength;
         public int CurrentLine => LineFromPosition(CurrentPosition);
 
-        public void SetSelectionBackColor(bool use, Color color) => selectionBackColor = use ? color : Color.Empty;
-        public void SetSelectionForeColor(bool use, Color color) => selectionForeColor = use ? color : Color.Empty;
-        public void SetKeywords(int set, string keywordList) => keywords[set] = keywordList;
+        public void SetSelectionBackColor(bool use, Color color) { }
+        public void SetSelectionForeColor(bool use, Color color) { }
+        public void SetKeywords(int set, string keywordList) { }
 
         public int LineFromPosition(int position)
         {
