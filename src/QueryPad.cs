@@ -77,6 +77,7 @@ namespace DatabaseTools
             ToolTip1.OwnerDraw = true;
             ToolTip1.BackColor = Color.FromArgb(82, 70, 182);
             ToolTip1.ForeColor = Color.White;
+            ToolTip1.AutoPopDelay = 5000;
 
             // Indention controller
             IndentController = new Indention { Editor = ScintillaPad };

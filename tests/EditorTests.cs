@@ -17,21 +17,32 @@ namespace DatabaseTools.Tests
             using (var pad = Pad())
             {
                 var editor = Editor(pad);
-                Type(editor, "ab");
-                Click(pad, "BtnUndo_Click");
-                Assert.NotEqual("ab", editor.Text);
-                Click(pad, "BtnRedo_Click");
-                Assert.Equal("ab", editor.Text);
-
+                Type(editor, "ab\ncd");
                 Click(pad, "BtnSelectAll_Click");
-                Assert.Equal(2, editor.SelectionEnd - editor.SelectionStart);
+                Assert.Equal(5, editor.SelectionEnd - editor.SelectionStart);
+                Click(pad, "BtnComment_Click");
+                Assert.Equal("/*ab\ncd*/", editor.Text);
+                Click(pad, "BtnUndo_Click");
+                Assert.Equal("ab\ncd", editor.Text);
+                Click(pad, "BtnRedo_Click");
+                Assert.Equal("/*ab\ncd*/", editor.Text);
+                Key(editor, Keys.Control | Keys.Z);
+                Key(editor, Keys.Control | Keys.Z);
+                Assert.Equal("ab\nc", editor.Text);
+                Key(editor, Keys.Control | Keys.Y);
+                Assert.Equal("ab\ncd", editor.Text);
+
+                editor.Select(0, 2);
                 Click(pad, "BtnCopy_Click");
-                editor.GotoPosition(2);
+                editor.GotoPosition(5);
                 Click(pad, "BtnPaste_Click");
-                Assert.Equal("abab", editor.Text);
+                Assert.Equal("ab\ncdab", editor.Text);
                 editor.Select(0, 1);
                 Click(pad, "BtnCut_Click");
-                Assert.Equal("bab", editor.Text);
+                Assert.Equal("b\ncdab", editor.Text);
+                Click(pad, "BtnUndo_Click");
+                Click(pad, "BtnUndo_Click");
+                Assert.Equal("ab\ncd", editor.Text);
             }
         });
 
@@ -45,7 +56,7 @@ namespace DatabaseTools.Tests
                 editor.Select(0, 9);
                 Key(editor, Keys.Control | Keys.B);
                 Assert.Equal("/*SELECT 1;*/\nSELECT 2;", editor.Text);
-                editor.Select(0, 13);
+                editor.SelectAll();
                 Key(editor, Keys.Control | Keys.U);
                 Assert.Equal("SELECT 1;\nSELECT 2;", editor.Text);
 

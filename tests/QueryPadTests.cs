@@ -1,7 +1,9 @@
+using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 using static DatabaseTools.Tests.Ui;
@@ -11,6 +13,16 @@ namespace DatabaseTools.Tests
     // The main window's jobs, through QueryPad as Program starts it.
     public class QueryPadTests
     {
+        // The test display's own pointer, pressed and moved as a user's hand would.
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")]
+        private static extern int XFlush(IntPtr display);
+        [DllImport("libXtst.so.6")]
+        private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, ulong delay);
+        [DllImport("libXtst.so.6")]
+        private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, ulong delay);
+
         [Fact]
         public void StartShowsThemeSnippetsAndConsole() => Run(() =>
         {
@@ -155,6 +167,43 @@ namespace DatabaseTools.Tests
                 Assert.Empty(Get<ListView>(pad, "TablesListView").Items);
                 Key(Editor(pad), Keys.F5);
                 Assert.Equal(Log.Kind.Warn, Log.LogHistory.Last().Key);
+            }
+        });
+
+        [Fact]
+        public void PointerRestingOnButtonShowsTip() => Run(() =>
+        {
+            using (var pad = Pad())
+            {
+                var run = Get<Control>(pad, "BtnRun");
+                // Mono shows tips only in the active window, and the test display has no window
+                // manager to make one active.
+                Get<ToolTip>(pad, "ToolTip1").ShowAlways = true;
+                Wait(200);
+                Cursor.Position = run.PointToScreen(new Point(run.Width / 2, run.Height / 2));
+                Wait(2000);
+                Assert.True(Get<Control>(Get<ToolTip>(pad, "ToolTip1"), "tooltip_window").Visible);
+            }
+        });
+
+        [Fact]
+        public void DraggingTitleBarMovesWindow() => Run(() =>
+        {
+            using (var pad = Pad())
+            {
+                Wait(300);
+                var start = pad.Location;
+                var bar = Get<Control>(pad, "TitleBar");
+                var from = bar.PointToScreen(new Point(bar.Width / 2, bar.Height / 2));
+                var display = XOpenDisplay(IntPtr.Zero);
+                // The display holds back each event for its delay in milliseconds: press, move, release.
+                XTestFakeMotionEvent(display, -1, from.X, from.Y, 0);
+                XTestFakeButtonEvent(display, 1, true, 0);
+                XTestFakeMotionEvent(display, -1, from.X + 60, from.Y + 40, 300);
+                XTestFakeButtonEvent(display, 1, false, 300);
+                XFlush(display);
+                Wait(1500);
+                Assert.Equal(new Point(start.X + 60, start.Y + 40), pad.Location);
             }
         });
 

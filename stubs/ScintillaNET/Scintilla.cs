@@ -2,10 +2,12 @@
 // Windows-only native DLL. It is built on RichTextBox and holds only the members that QueryPad,
 // its designer, Indention and ScintillaWrapper call. Positions count characters and lines end
 // with '\n'. Enter, Tab and Backspace act at key down, as in the real control, and typed text
-// passes through InsertCheck. Colouring the SQL by lexer and keyword lists is the renderer's
-// part and is not rebuilt: the lexer and per-style colours are kept, the keyword lists and
-// selection colours are taken and dropped, and none of them is drawn.
+// passes through InsertCheck. The control keeps its own undo history, as the real one does: every
+// change (typing, Text set, a replaced selection) is one step. Colouring the SQL by lexer and
+// keyword lists is the renderer's part and is not rebuilt: the lexer and per-style colours are
+// kept, the keyword lists and selection colours are taken and dropped, and none of them is drawn.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -88,6 +90,11 @@ namespace ScintillaNET
         public event EventHandler<CharAddedEventArgs> CharAdded;
         public event EventHandler<InsertCheckEventArgs> InsertCheck;
 
+        // The texts before the changes that Undo takes back, and after those that Redo brings again.
+        private readonly Stack<string> undoTexts = new Stack<string>(), redoTexts = new Stack<string>();
+        private string currentText = string.Empty;
+        private bool restoring;
+
         public Scintilla()
         {
             AcceptsTab = true;
@@ -111,7 +118,8 @@ namespace ScintillaNET
         }
 
         public int CurrentPosition => SelectionStart;
-        public int SelectionEnd => SelectionStart + SelectionLength;
+        // Mono's SelectionLength counts each line break twice; the selected text does not.
+        public int SelectionEnd => SelectionStart + SelectedText.Length;
         public int CurrentLine => LineFromPosition(CurrentPosition);
 
         public void SetSelectionBackColor(bool use, Color color) { }
@@ -183,12 +191,52 @@ namespace ScintillaNET
             return IntPtr.Zero;
         }
 
+        public new void Undo() => Restore(undoTexts, redoTexts);
+
+        public new void Redo() => Restore(redoTexts, undoTexts);
+
+        // Pastes the clipboard's plain text, as the real control does; RichTextBox would take its
+        // RTF, which ends in a line break.
+        public new void Paste() => SelectedText = Clipboard.GetText();
+
+        // Goes one step through the history; the caret goes to the end of the changed part.
+        private void Restore(Stack<string> from, Stack<string> to)
+        {
+            if (from.Count == 0) return;
+            var text = from.Pop();
+            int same = 0, tail = 0;
+            while (same < text.Length && same < currentText.Length && text[same] == currentText[same]) same++;
+            while (tail < text.Length - same && tail < currentText.Length - same
+                && text[text.Length - 1 - tail] == currentText[currentText.Length - 1 - tail]) tail++;
+            to.Push(currentText);
+            restoring = true;
+            Text = text;
+            restoring = false;
+            Select(text.Length - tail, 0);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            var text = Text;
+            if (!restoring && text != currentText)
+            {
+                undoTexts.Push(currentText);
+                redoTexts.Clear();
+            }
+            currentText = text;
+            base.OnTextChanged(e);
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.Handled || ReadOnly || e.Control || e.Alt) return;
+            if (e.Handled || ReadOnly || e.Alt) return;
 
-            if (e.KeyCode == Keys.Enter) Insert("\n");
+            if (e.Control && e.KeyCode == Keys.Z) Undo();
+            else if (e.Control && e.KeyCode == Keys.Y) Redo();
+            else if (e.Control && e.KeyCode == Keys.V) Paste();
+            else if (e.Control) return;
+            else if (e.KeyCode == Keys.Enter) Insert("\n");
             else if (e.KeyCode == Keys.Tab && !e.Shift) Insert(UseTabs ? "\t" : new string(' ', TabWidth));
             else if (e.KeyCode == Keys.Back)
             {
