@@ -89,8 +89,9 @@ namespace DatabaseTools
         }
 
         /// <summary>
-        /// Returns a CREATE TABLE statement, a newline, then one multi-row INSERT. Column types
-        /// come only from the second non-empty line. A value Convert.ToDecimal accepts makes the
+        /// Returns a CREATE TABLE statement, a newline, then one multi-row INSERT when the file has
+        /// data rows. Column types come only from the second non-empty line, and a file of headers
+        /// alone gives text columns. A value Convert.ToDecimal accepts makes the
         /// column numeric, and anything else makes it text. For example, "id,name" over "7,Bob"
         /// gives id numeric and name text. Errors are written to the console, and the unfinished
         /// parts stay empty in the returned text.
@@ -128,7 +129,7 @@ namespace DatabaseTools
 
                     List<string> columnType = new List<string>();
                     // try to read numeric value not enclosed in single quotes
-                    var firstValue = lines.ElementAtOrDefault(1).Split(',');
+                    var firstValue = (lines.ElementAtOrDefault(1) ?? string.Empty).Split(',');
                     var columns = lines.First().Split(',');
 
                     // map columns and try to map type
@@ -209,8 +210,8 @@ namespace DatabaseTools
             // create statement to add new table
             string createQuery = typeQuery + Environment.NewLine;
 
-            // add inseert query
-            string insertQuery = $"INSERT INTO {QuoteIdentifier(tableName)} ({columnHeaders}) VALUES {valueQuery}";
+            // add inseert query, only when there are values to insert
+            string insertQuery = valueQuery == string.Empty ? string.Empty : $"INSERT INTO {QuoteIdentifier(tableName)} ({columnHeaders}) VALUES {valueQuery}";
 
             // return as single query statement
             return createQuery + insertQuery;

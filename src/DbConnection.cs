@@ -20,13 +20,13 @@ namespace DatabaseTools
         public DbConnection(string dataSource)
         {
             DataSource = dataSource;
-            SqlConn = new SQLiteConnection("Data Source='" + DataSource + "';Version=3;");
+            SqlConn = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = DataSource, Version = 3 }.ConnectionString);
         }
 
         public void SetDataSource(string dataSource)
         {
             DataSource = dataSource;
-            SqlConn = new SQLiteConnection("Data Source='" + DataSource + "';Version=3;");
+            SqlConn = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = DataSource, Version = 3 }.ConnectionString);
         }
 
         /// <summary>

@@ -19,9 +19,9 @@ namespace DatabaseTools
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\types.txt"))
             {
                 string data = sr.ReadToEnd();
-                // Each single whitespace character separates words. The file's own casing is
-                // replaced by upper or lower case according to capitalize.
-                string[] items = Regex.Split(data, @"[\s\r\n]");
+                // Each run of whitespace separates words, and the ends are trimmed first. The file's
+                // own casing is replaced by upper or lower case according to capitalize.
+                string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
                     int img = 0;           
@@ -33,7 +33,7 @@ namespace DatabaseTools
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\ddl.txt"))
             {
                 string data = sr.ReadToEnd();
-                string[] items = Regex.Split(data, @"[\s\r\n]");
+                string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
                     int img = 1;         
@@ -43,7 +43,7 @@ namespace DatabaseTools
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\dml.txt"))
             {
                 string data = sr.ReadToEnd();
-                string[] items = Regex.Split(data, @"[\s\r\n]");
+                string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
                     int img = 2;
@@ -53,7 +53,7 @@ namespace DatabaseTools
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\functions.txt"))
             {
                 string data = sr.ReadToEnd();
-                string[] items = Regex.Split(data, @"[\s\r\n]");
+                string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
                     int img = 3;
@@ -63,7 +63,7 @@ namespace DatabaseTools
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\operator.txt"))
             {
                 string data = sr.ReadToEnd();
-                string[] items = Regex.Split(data, @"[\s\r\n]");
+                string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
                     int img = 4;
@@ -73,7 +73,7 @@ namespace DatabaseTools
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\keywords.txt"))
             {
                 string data = sr.ReadToEnd();
-                string[] items = Regex.Split(data, @"[\s\r\n]");
+                string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
                     int img = 5;

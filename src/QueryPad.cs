@@ -7,6 +7,7 @@ using System.Data.SQLite;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DatabaseTools.Properties;
@@ -45,6 +46,9 @@ namespace DatabaseTools
 
         // String used for record deletion
         private string SelectedRecord = string.Empty;
+
+        // Cell values of the clicked row, bound to SelectedRecord's @p0, @p1 ...
+        private object[] SelectedValues = new object[0];
 
         // Selected Table for record deletion
         private string SelectedTable = string.Empty;
@@ -157,6 +161,8 @@ namespace DatabaseTools
             // The first subitem holds the table name that RetrieveTables added.
             var tblName = TablesListView.SelectedItems[0].SubItems[0].Text;
             TablesListView.HideSelection = true;
+            // A row clicked in the previous result is no delete target in this table.
+            SelectedRecord = string.Empty;
             // This runs through RunQuery, so the table list is refreshed as well as the grid.
             RunQuery("SELECT * FROM " + QuoteIdentifier(tblName) + ";");
             LblOutput.Text = "Output  [ " + tblName + " ]";
@@ -188,16 +194,16 @@ namespace DatabaseTools
             {
                 dialog.Title = @"Open SQLite Database";
                 // Every dialog in this form sets its start folder this same way.
-                dialog.InitialDirectory = Environment.SpecialFolder.Personal.ToString();
+                dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 dialog.Filter =
                     @"SQLite 3 Database (*.sqlite3)|*.sqlite3|SQLite 2 Database (*.sqlite)|*.sqlite|SQLite Database (*.db)|*.db";
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     DbName = dialog.FileName;
-                    // Version=3 picks the SQLite 3 format. The single quotes keep a path with
-                    // spaces as one value.
-                    ConnString = $"Data Source='{DbName}';Version=3;";
+                    // Version=3 picks the SQLite 3 format. The builder quotes the path, so spaces,
+                    // quotes and semicolons in it stay one value.
+                    ConnString = new SQLiteConnectionStringBuilder { DataSource = DbName, Version = 3 }.ConnectionString;
                     Log.Action($@"Building connection string → {ConnString}");
                     conn.ConnectionString = ConnString;
                     Log.Action("Testing connection...");
@@ -213,6 +219,8 @@ namespace DatabaseTools
                     catch (SQLiteException exc)
                     {
                         Log.Err($"Connection failed!\n\n{exc.Message}");
+                        // The file is no database, so nothing stays connected.
+                        DisconnectDB();
                     }
                     finally
                     {
@@ -384,6 +392,8 @@ namespace DatabaseTools
                 // The whole editor text is sent as one batch, not only the selection.
                 RunQuery(query);
                 LblOutput.Text = @"Output  [ query ]";
+                // The grid shows a query result now, not a table, so no row of it is deleted.
+                SelectedTable = string.Empty;
             }
             else
             {
@@ -395,7 +405,8 @@ namespace DatabaseTools
 
         #region Output Tools UI
 
-        private void RunQuery(string query)
+        // values are bound to the query's parameters @p0, @p1 ... in order.
+        private void RunQuery(string query, params object[] values)
         {
             var DgSource = new DataTable();
 
@@ -410,6 +421,8 @@ namespace DatabaseTools
 
                     using (var da = new SQLiteDataAdapter(query, conn))
                     {
+                        for (var i = 0; i < values.Length; i++)
+                            da.SelectCommand.Parameters.AddWithValue("@p" + i, values[i]);
                         var stopWatch = Stopwatch.StartNew();
                         // The stopwatch spans both Fill and the grid binding, so the time shown
                         // includes the UI update.
@@ -457,13 +470,14 @@ namespace DatabaseTools
 
             //SQL WHERE CLAUSE FILTER
             for (var i = 0; i < colCount; i++)
-                filterArr.Add($@"{QuoteIdentifier(GridViewMain.Columns[i].Name)} = '{Convert.ToString(GridViewMain.Rows[rowIndex].Cells[i].Value).Replace("'", "''")}'");
+                filterArr.Add($@"{QuoteIdentifier(GridViewMain.Columns[i].Name)} IS @p{i}");
 
-            // Every column becomes an equality test joined by AND. For example, id=3 and
-            // name=O'Neil give "id" = '3' AND "name" = 'O''Neil'. Null cells become '' through
-            // Convert.ToString.
+            // Every column becomes a test against its cell's value, joined by AND. For example,
+            // id and name give "id" IS @p0 AND "name" IS @p1. IS also matches a NULL cell, and
+            // bound values keep their type, so numbers and dates match whatever the culture.
             var matchMap = string.Join(" AND ", filterArr);
             SelectedRecord = matchMap;
+            SelectedValues = GridViewMain.Rows[rowIndex].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
         }
 
         private void BtnDeleteRow_Click(object sender, EventArgs e)
@@ -471,8 +485,8 @@ namespace DatabaseTools
             if (!string.IsNullOrEmpty(ConnString))
             {
                 // The DELETE and the SELECT go as one batch, so the grid reloads the same table
-                // with the row gone. The WHERE text comes from the last row clicked.
-                RunQuery($"DELETE FROM {QuoteIdentifier(SelectedTable)} WHERE {SelectedRecord}; SELECT * FROM {QuoteIdentifier(SelectedTable)}");
+                // with the row gone. The WHERE text and its values come from the last row clicked.
+                RunQuery($"DELETE FROM {QuoteIdentifier(SelectedTable)} WHERE {SelectedRecord}; SELECT * FROM {QuoteIdentifier(SelectedTable)}", SelectedValues);
             }
             else
             {
@@ -491,7 +505,7 @@ namespace DatabaseTools
                 sfd.Filter =
                     @"SQL Query (*.sql)|*.sql|Plain Text (*.txt)|*.txt|Comma Separated Values (*.csv)|*.csv";
                 sfd.Title = @"Save query to file";
-                sfd.InitialDirectory = Environment.SpecialFolder.Personal.ToString();
+                sfd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
                 // An empty editor skips the dialog. Cancelling the dialog also ends in the warning
                 // branch.
@@ -525,7 +539,7 @@ namespace DatabaseTools
         {
             using (var ofd = new OpenFileDialog())
             {
-                ofd.InitialDirectory = Environment.SpecialFolder.Personal.ToString();
+                ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 ofd.Filter = @"SQL Query (*.sql)|*.sql|Plain Text (*.txt)|*.txt|Comma Separated Values (*.csv)|*.csv";
                 ofd.Title = @"Open query from file";
 
@@ -744,7 +758,7 @@ namespace DatabaseTools
             {
                 sfd.Filter = @"Plain Text (*.txt)|*.txt|Log (*.log)|*.log";
                 sfd.Title = @"Save log to file";
-                sfd.InitialDirectory = Environment.SpecialFolder.Personal.ToString();
+                sfd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
                 if (!string.IsNullOrEmpty(LogBox.Text) && sfd.ShowDialog() == DialogResult.OK)
                 {
@@ -806,24 +820,25 @@ namespace DatabaseTools
 
         private void BtnLocalBackup_Click(object sender, EventArgs e)
         {
-            var localBkp = new LocalBackup { DBSource = DbName };
-
-            // A local backup needs an open database file.
-            if (!string.IsNullOrEmpty(ConnString) && !localBkp.Visible)
+            using (var localBkp = new LocalBackup { DBSource = DbName })
             {
-                localBkp.ShowDialog();
-            }
-            else
-            {
-                Log.Warn(@"Failed to perform backup! You aren't connected to a database.");
+                // A local backup needs an open database file.
+                if (!string.IsNullOrEmpty(ConnString) && !localBkp.Visible)
+                {
+                    localBkp.ShowDialog();
+                }
+                else
+                {
+                    Log.Warn(@"Failed to perform backup! You aren't connected to a database.");
+                }
             }
         }
 
         private void BtnRestoreDB_Click(object sender, EventArgs e)
         {
             // Restore writes to the current DbName, which is empty after a disconnect.
-            var rsBackup = new RestoreBackup { Destination = DbName };
-            rsBackup.ShowDialog();
+            using (var rsBackup = new RestoreBackup { Destination = DbName })
+                rsBackup.ShowDialog();
         }
 
         private void BtnDisconnect_Click(object sender, EventArgs e)
@@ -942,6 +957,8 @@ namespace DatabaseTools
                         RunQuery(csvDialog.CSVQuery);
                         Log.Action("Previewing table ...");
                         RunQuery($"SELECT * FROM {csvDialog.InputTableNameRef}");
+                        // The grid no longer shows the clicked table.
+                        SelectedTable = string.Empty;
                         Log.Inf("Import Finished.");
                     }
                 };
@@ -1122,9 +1139,9 @@ namespace DatabaseTools
                 // The line is drawn 2 px above the row bottom so it stays inside the row's own
                 // bounds.
                 int y = evt.RowBounds.Bottom - 2;
-                // The colour is re-read and a pen made on every row paint.
-                var pen = new Pen(ColorTranslator.FromHtml("#343434"));
-                evt.Graphics.DrawLine(pen, startX, y, endX, y);
+                // The colour is re-read and a pen made, and released, on every row paint.
+                using (var pen = new Pen(ColorTranslator.FromHtml("#343434")))
+                    evt.Graphics.DrawLine(pen, startX, y, endX, y);
             });
 
             // Cell borders are off, so the painted line is the only row separator.

@@ -49,8 +49,8 @@ namespace DatabaseTools
         }
 
         /// <summary>
-        /// Overwrites theme.txt with the bare theme file name. UseTheme reads back only the first
-        /// line, so the name must not contain a line break.
+        /// Overwrites theme.txt with the theme file's path below ThemesPath. UseTheme reads back only
+        /// the first line, so the name must not contain a line break.
         /// </summary>
         public static void SaveTheme(string theme)
         {
@@ -77,10 +77,10 @@ namespace DatabaseTools
 
             System.Collections.Generic.List<string> entries = new System.Collections.Generic.List<string>();
 
-            // Keep only the file name, not the full path.
+            // Keep the path below the themes folder, so a theme in a subfolder loads from there.
             foreach (var filePath in fileNames)
             {
-                var fileName = Path.GetFileName(filePath);
+                var fileName = filePath.Substring(AppData.ThemesPath.Length + 1);
                 entries.Add(fileName);
             }
 

@@ -78,10 +78,10 @@ namespace DatabaseTools
 
             var nodes = themeDoc.SelectNodes("/theme");
 
-            // A missing <desc> element throws NullReferenceException.
+            // A theme without a <desc> element shows an empty description.
             foreach (XmlNode n in nodes)
             {
-                 readDesc = n["desc"].InnerText;
+                 readDesc = n["desc"]?.InnerText ?? string.Empty;
             }
 
             // Trim drops surrounding whitespace and newlines, and Replace drops the tab

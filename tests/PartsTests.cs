@@ -53,8 +53,12 @@ namespace DatabaseTools.Tests
                 "INSERT INTO \"my\"\"t\" (\"id\",\"first name\",\"note\") VALUES ('7','O''Neil','x'),('8','Bo','9')",
                 CSVTools.CreateQueryFromCSV(csv, "my\"t"));
 
+            // Headers alone make an empty table of text columns, with nothing to insert.
+            File.WriteAllText(csv, "id,name\n");
+            Assert.Equal("CREATE TABLE \"t\" (\"id\" text,\"name\" text);" + Environment.NewLine, CSVTools.CreateQueryFromCSV(csv, "t"));
+
             File.WriteAllText(csv, string.Empty);
-            Assert.Equal(Environment.NewLine + "INSERT INTO \"t\" () VALUES ", CSVTools.CreateQueryFromCSV(csv, "t"));
+            Assert.Equal(Environment.NewLine, CSVTools.CreateQueryFromCSV(csv, "t"));
         }
     }
 }

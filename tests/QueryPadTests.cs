@@ -69,20 +69,34 @@ namespace DatabaseTools.Tests
             {
                 using (var pad = Connected(db))
                 {
+                    Editor(pad).Text = "INSERT INTO people VALUES (4, NULL)";
+                    Click(pad, "BtnRun_Click");
                     var list = Get<ListView>(pad, "TablesListView");
                     list.Items[0].Selected = true;
                     Call(pad, "TablesListView_MouseClick", list, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                     var grid = Get<DataGridView>(pad, "GridViewMain");
-                    Assert.Equal(3, grid.Rows.Count);
+                    Assert.Equal(4, grid.Rows.Count);
                     Assert.Equal("Output  [ people ]", Get<Label>(pad, "LblOutput").Text);
 
+                    // A row with a NULL cell, then a row with a quote.
+                    Call(pad, "GridViewMain_CellClick", grid, new DataGridViewCellEventArgs(1, 3));
+                    Click(pad, "BtnDeleteRow_Click");
+                    Assert.Equal(3, grid.Rows.Count);
                     Call(pad, "GridViewMain_CellClick", grid, new DataGridViewCellEventArgs(1, 2));
                     Click(pad, "BtnDeleteRow_Click");
                     Assert.Equal(2, grid.Rows.Count);
                     Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[1].Value == "O'Neil");
+
+                    // A row of another table's query result is not deleted from the clicked table.
+                    Editor(pad).Text = "CREATE TABLE other(id); INSERT INTO other VALUES (1); SELECT * FROM other";
+                    Click(pad, "BtnRun_Click");
+                    Call(pad, "GridViewMain_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
+                    Click(pad, "BtnDeleteRow_Click");
+                    Assert.Equal(Log.Kind.Error, Log.LogHistory.Last().Key);
                 }
             });
             Assert.Equal(2, Count(db, "people"));
+            Assert.Equal(1, Count(db, "other"));
         }
 
         [Fact]

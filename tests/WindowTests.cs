@@ -24,8 +24,19 @@ namespace DatabaseTools.Tests
             }
         }
 
+        // Runs a test with one more theme file below the themes folder, then removes it.
+        private static void WithTheme(string name, string xml, Action test)
+        {
+            var path = Path.Combine(AppData.ThemesPath, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, xml);
+            try { test(); }
+            finally { File.Delete(path); }
+        }
+
         [Fact]
-        public void SettingsApplyIsUsedAfterRestart() => WithSettings(() => Run(() =>
+        public void SettingsApplyIsUsedAfterRestart() => WithSettings(() => WithTheme(Path.Combine("More", "Blue.xml"),
+            File.ReadAllText(Path.Combine(AppData.ThemesPath, "Light.xml")), () => Run(() =>
         {
             using (var pad = Pad())
             {
@@ -36,7 +47,8 @@ namespace DatabaseTools.Tests
                     Assert.Equal(")", Get<TextBox>(settings, "InputIndentClose").Text);
                     Assert.Equal("10", Get<TextBox>(settings, "InputFontSize").Text);
                     Assert.Equal("http://localhost/", Get<TextBox>(settings, "InputUploadURL").Text);
-                    theme.SelectedItem = "Light.xml";
+                    // A theme kept in a subfolder.
+                    theme.SelectedItem = theme.Items.Cast<string>().Single(t => t.EndsWith("Blue.xml"));
                     Get<TextBox>(settings, "InputIndentChar").Text = "[";
                     Get<TextBox>(settings, "InputIndentClose").Text = "]";
                     Get<TextBox>(settings, "InputFontSize").Text = "12";
@@ -54,7 +66,7 @@ namespace DatabaseTools.Tests
                 Type(editor, "x [\ny\n]");
                 Assert.Equal("x [\n\ty\n]", editor.Text);
             }
-        }));
+        })));
 
         [Fact]
         public void SettingsRefuseBadValuesAndCloseWithoutChange() => WithSettings(() => Run(() =>
@@ -80,20 +92,30 @@ namespace DatabaseTools.Tests
         }));
 
         [Fact]
-        public void ThemeInfoShowsChosenThemeNameAndDescription() => Run(() =>
+        public void ThemeInfoShowsChosenThemeNameAndDescription() => WithTheme("Plain.xml", "<theme />", () => Run(() =>
         {
             using (var settings = new SettingsWindow())
             {
                 settings.Show();
+                var info = All(settings).OfType<Button>().Single(b => b.Text == "Theme Info");
                 Get<ComboBox>(settings, "InputTheme").SelectedItem = "Light.xml";
-                Run(() => All(settings).OfType<Button>().Single(b => b.Text == "Theme Info").PerformClick(), viewer =>
+                Run(() => info.PerformClick(), viewer =>
                 {
                     Assert.Equal("Light", Get<Label>(viewer, "LblThemeName").Text);
                     Assert.Equal("A light theme: dark text on a white editor and console.", Get<RichTextBox>(viewer, "DescBox").Text);
                     viewer.Close();
                 });
+
+                // A theme without a description.
+                Get<ComboBox>(settings, "InputTheme").SelectedItem = "Plain.xml";
+                Run(() => info.PerformClick(), viewer =>
+                {
+                    Assert.Equal("Plain", Get<Label>(viewer, "LblThemeName").Text);
+                    Assert.Equal(string.Empty, Get<RichTextBox>(viewer, "DescBox").Text);
+                    viewer.Close();
+                });
             }
-        });
+        }));
 
         [Fact]
         public void ReplaceAllRewritesEditorAndReportsBadPattern() => Run(() =>

@@ -165,7 +165,7 @@ namespace AutocompleteMenuNS
 
             var matches = fragment.Length < MinFragmentLength
                 ? new AutocompleteItem[0]
-                : source.Where(i => i.Text.Length > 0 && i.Text.StartsWith(fragment, StringComparison.OrdinalIgnoreCase)).ToArray();
+                : source.Where(i => i.Text.StartsWith(fragment, StringComparison.OrdinalIgnoreCase)).ToArray();
             if (matches.Length == 0)
             {
                 Close();
