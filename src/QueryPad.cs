@@ -28,7 +28,7 @@ namespace DatabaseTools
         // CAPSLOCK STATE
         private bool VK_CAPS;
 
-        private const int KEYEVENTF_EXTENTEDKEY = 1;
+        private const int KEYEVENTF_EXTENDEDKEY = 1;
         private const int KEYEVENTF_KEYUP = 2;
 
         private string ConnString = string.Empty;
@@ -284,9 +284,8 @@ namespace DatabaseTools
             }
             else
             {
-                // 235 matches the designer MinimumSize, so collapsing always returns to the base
-                // height.
-                GridViewPanelBorder.Height = 235;
+                // Collapsing always returns to the minimum, which is the designer's base height.
+                GridViewPanelBorder.Height = GridViewPanelBorder.MinimumSize.Height;
                 BtnExpand.Image = Resources.expand_up;
             }
         }
@@ -302,11 +301,10 @@ namespace DatabaseTools
 
         private void ActivateCapsLock()
         {
-            // 0x14 is VK_CAPITAL. The flag 1 sends an extended key press and 3 (1|2) sends its
-            // release, which matches KEYEVENTF_EXTENTEDKEY and KEYEVENTF_KEYUP. Together they
-            // toggle Caps Lock.
-            keybd_event(0x14, 0x45, 1, (UIntPtr)0);
-            keybd_event(0x14, 0x45, 3, (UIntPtr)0);
+            // 0x14 is VK_CAPITAL. The first call sends an extended key press and the second its
+            // release. Together they toggle Caps Lock.
+            keybd_event(0x14, 0x45, KEYEVENTF_EXTENDEDKEY, (UIntPtr)0);
+            keybd_event(0x14, 0x45, KEYEVENTF_EXTENDEDKEY | KEYEVENTF_KEYUP, (UIntPtr)0);
             CheckCapslock();
         }
 
