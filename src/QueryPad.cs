@@ -473,8 +473,7 @@ namespace DatabaseTools
             // Every column becomes a test against its cell's value, joined by AND. For example,
             // id and name give "id" IS @p0 AND "name" IS @p1. IS also matches a NULL cell, and
             // bound values keep their type, so numbers and dates match whatever the culture.
-            var matchMap = string.Join(" AND ", filterArr);
-            SelectedRecord = matchMap;
+            SelectedRecord = string.Join(" AND ", filterArr);
             SelectedValues = GridViewMain.Rows[rowIndex].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
         }
 
@@ -546,11 +545,10 @@ namespace DatabaseTools
                     try
                     {
                         // The dialog opens the stream read-only. Disposing the reader closes it.
-                        using (var fs = new StreamReader(ofd.OpenFile()))
+                        using (var sr = new StreamReader(ofd.OpenFile()))
                         {
                             Log.Action("Reading query from file...");
-                            var fileContent = fs.ReadToEnd();
-                            ScintillaPad.Text = fileContent;
+                            ScintillaPad.Text = sr.ReadToEnd();
                             Log.Inf("Query successfully imported.");
                         }
                     }
@@ -617,19 +615,19 @@ namespace DatabaseTools
             selectionStr = selectionStr.Insert(0, "/*");
             selectionStr = selectionStr.Insert(selectionStr.Length, "*/");
 
-            var initialSelection = 0;
+            var selectionLength = 0;
 
             // This counts SelectionEnd - SelectionStart, the length of the text that is replaced.
             for (var j = ScintillaPad.SelectionStart; j < ScintillaPad.SelectionEnd; j++)
             {
-                initialSelection++;
+                selectionLength++;
             }
 
             var start = ScintillaPad.SelectionStart;
             var end = ScintillaPad.SelectionEnd;
 
             // The whole editor text is rebuilt and assigned back in one step.
-            ScintillaPad.Text = ScintillaPad.Text.Remove(start, initialSelection)
+            ScintillaPad.Text = ScintillaPad.Text.Remove(start, selectionLength)
                 .Insert(start, selectionStr);
 
 
@@ -655,7 +653,7 @@ namespace DatabaseTools
 
         private void LineComment()
         {
-            var b = ScintillaPad.SelectionEnd;
+            var selectionEnd = ScintillaPad.SelectionEnd;
             var editorLines = ScintillaPad.Text.Split('\n');
             // CurrentLine is used as an index into the '\n' split, so editor lines and array
             // entries must match one to one.
@@ -666,7 +664,7 @@ namespace DatabaseTools
 
             // Joining with "\n" restores the same separators that were split.
             ScintillaPad.Text = string.Join("\n", editorLines);
-            ScintillaPad.GotoPosition(b);
+            ScintillaPad.GotoPosition(selectionEnd);
         }
 
         private void BtnUncomment_Click(object sender, EventArgs e)
@@ -679,8 +677,8 @@ namespace DatabaseTools
             try
             {
                 var editorText = ScintillaPad.Text;
-                var b = ScintillaPad.SelectionStart;
-                var b2 = ScintillaPad.SelectionEnd;
+                var selectionStart = ScintillaPad.SelectionStart;
+                var selectionEnd = ScintillaPad.SelectionEnd;
 
                 // A line comment on the caret line wins. Block markers are only removed when that
                 // line does not start with "--".
@@ -698,7 +696,7 @@ namespace DatabaseTools
                 else
                 {
                     var content = string.Empty;
-                    var initialPost = 0;
+                    var selectionLength = 0;
 
                     for (var j = ScintillaPad.SelectionStart; j < ScintillaPad.SelectionEnd; j++)
                     {
@@ -709,16 +707,16 @@ namespace DatabaseTools
 
                     for (var j = ScintillaPad.SelectionStart; j < ScintillaPad.SelectionEnd; j++)
                     {
-                        initialPost++;
+                        selectionLength++;
                     }
 
                     // The selected span is swapped for the stripped text, starting at the old
                     // selection start.
-                    ScintillaPad.Text = ScintillaPad.Text.Remove(b, initialPost)
-                        .Insert(b, content);
+                    ScintillaPad.Text = ScintillaPad.Text.Remove(selectionStart, selectionLength)
+                        .Insert(selectionStart, content);
                 }
 
-                ScintillaPad.GotoPosition(b2);
+                ScintillaPad.GotoPosition(selectionEnd);
             }
             catch (Exception exc)
             {
