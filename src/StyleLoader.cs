@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -45,7 +46,7 @@ namespace DatabaseTools
 
         public StyleLoader()
         {
-            ParseInner();
+            ParseTheme();
         }
 
         /// <summary>
@@ -64,24 +65,22 @@ namespace DatabaseTools
         {
             // First() throws InvalidOperationException when theme.txt is empty, and a missing file
             // throws as well.
-            var title = File.ReadLines(AppData.SettingsPath + "\\theme.txt").First();
-            return title;
+            return File.ReadLines(AppData.SettingsPath + "\\theme.txt").First();
         }
 
-        public static System.Collections.Generic.List<string> GetThemeFiles()
+        public static List<string> GetThemeFiles()
         {
             // The extension match is case-sensitive, so "Dark.XML" is not listed.
             var fileNames = Directory.GetFiles(AppData.ThemesPath, "*.*", SearchOption.AllDirectories)
                 .Where(file => new string[] { ".xml" }.Contains(Path.GetExtension(file)))
                 .ToList();
 
-            System.Collections.Generic.List<string> entries = new System.Collections.Generic.List<string>();
+            List<string> entries = new List<string>();
 
             // Keep the path below the themes folder, so a theme in a subfolder loads from there.
             foreach (var filePath in fileNames)
             {
-                var fileName = filePath.Substring(AppData.ThemesPath.Length + 1);
-                entries.Add(fileName);
+                entries.Add(filePath.Substring(AppData.ThemesPath.Length + 1));
             }
 
             return entries;
@@ -93,57 +92,57 @@ namespace DatabaseTools
         /// occurrence wins. A missing child element makes the indexer return null, which throws
         /// NullReferenceException.
         /// </summary>
-        private void ParseInner()
+        private void ParseTheme()
         {
-            XmlDocument cardDoc = new XmlDocument();
-            cardDoc.Load(AppData.ThemesPath + "\\" + UseTheme());
+            XmlDocument themeDoc = new XmlDocument();
+            themeDoc.Load(AppData.ThemesPath + "\\" + UseTheme());
 
-            var editor = cardDoc.SelectNodes("/theme/editor");
-            var codes = cardDoc.SelectNodes("/theme/code");
-            var console = cardDoc.SelectNodes("/theme/console");
+            var editor = themeDoc.SelectNodes("/theme/editor");
+            var codes = themeDoc.SelectNodes("/theme/code");
+            var console = themeDoc.SelectNodes("/theme/console");
 
             foreach (XmlNode n in editor)
             {
-                EditorBackground = ToHex(n["background"].InnerText);
-                EditorForeground = ToHex(n["forecolor"].InnerText);
-                CaretColor = ToHex(n["caret"].InnerText);
+                EditorBackground = ToColor(n["background"].InnerText);
+                EditorForeground = ToColor(n["forecolor"].InnerText);
+                CaretColor = ToColor(n["caret"].InnerText);
                 // The value must be an integer string such as "10"; "10.5" throws FormatException.
                 FontSize = Convert.ToInt32(n["fontsize"].InnerText);
 
-                LineNumberBackground = ToHex(n["linenumberbg"].InnerText);
-                LineNumberForeground = ToHex(n["linenumberfg"].InnerText);
+                LineNumberBackground = ToColor(n["linenumberbg"].InnerText);
+                LineNumberForeground = ToColor(n["linenumberfg"].InnerText);
 
-                SelectionBackground = ToHex(n["selectionbg"].InnerText);
-                SelectionForeGround = ToHex(n["selectionfg"].InnerText);
+                SelectionBackground = ToColor(n["selectionbg"].InnerText);
+                SelectionForeGround = ToColor(n["selectionfg"].InnerText);
             }
 
             foreach (XmlNode codes_ in codes)
             {
-                Comment = ToHex(codes_["comment"].InnerText);
-                CommentDoc = ToHex(codes_["commentdoc"].InnerText);
-                CommentLine = ToHex(codes_["commentline"].InnerText);
-                Numbers = ToHex(codes_["number"].InnerText);
-                Characters = ToHex(codes_["character"].InnerText);
-                Strings = ToHex(codes_["string"].InnerText);
-                Word0 = ToHex(codes_["word"].InnerText);
-                Word2 = ToHex(codes_["word2"].InnerText);
-                User1 = ToHex(codes_["user1"].InnerText);
-                User2 = ToHex(codes_["user2"].InnerText);
-                User3 = ToHex(codes_["user3"].InnerText);
-                Operators = ToHex(codes_["operator"].InnerText);
-                DataTypes = ToHex(codes_["types"].InnerText);
+                Comment = ToColor(codes_["comment"].InnerText);
+                CommentDoc = ToColor(codes_["commentdoc"].InnerText);
+                CommentLine = ToColor(codes_["commentline"].InnerText);
+                Numbers = ToColor(codes_["number"].InnerText);
+                Characters = ToColor(codes_["character"].InnerText);
+                Strings = ToColor(codes_["string"].InnerText);
+                Word0 = ToColor(codes_["word"].InnerText);
+                Word2 = ToColor(codes_["word2"].InnerText);
+                User1 = ToColor(codes_["user1"].InnerText);
+                User2 = ToColor(codes_["user2"].InnerText);
+                User3 = ToColor(codes_["user3"].InnerText);
+                Operators = ToColor(codes_["operator"].InnerText);
+                DataTypes = ToColor(codes_["types"].InnerText);
             }
 
             foreach (XmlNode console_ in console)
             {
-                ConsoleBackground = ToHex(console_["background"].InnerText);
-                ConsoleForeground = ToHex(console_["foreground"].InnerText);
-                ConsoleInfo = ToHex(console_["info"].InnerText);
-                ConsoleWarn = ToHex(console_["warn"].InnerText);
-                ConsoleWarnText = ToHex(console_["warntext"].InnerText);
-                ConsoleError = ToHex(console_["err"].InnerText);
-                ConsoleAction = ToHex(console_["action"].InnerText);
-                ConsoleActionText = ToHex(console_["actiontext"].InnerText);
+                ConsoleBackground = ToColor(console_["background"].InnerText);
+                ConsoleForeground = ToColor(console_["foreground"].InnerText);
+                ConsoleInfo = ToColor(console_["info"].InnerText);
+                ConsoleWarn = ToColor(console_["warn"].InnerText);
+                ConsoleWarnText = ToColor(console_["warntext"].InnerText);
+                ConsoleError = ToColor(console_["err"].InnerText);
+                ConsoleAction = ToColor(console_["action"].InnerText);
+                ConsoleActionText = ToColor(console_["actiontext"].InnerText);
             }
         }
 
@@ -151,7 +150,7 @@ namespace DatabaseTools
         /// Accepts HTML color text: "#1E1E1E" gives RGB(30, 30, 30), and "#FFF" and named colors
         /// such as "White" also parse. Malformed text throws.
         /// </summary>
-        private Color ToHex(string color) 
+        private Color ToColor(string color) 
         {
             return ColorTranslator.FromHtml(color);
         }
