@@ -62,7 +62,7 @@ namespace DatabaseTools
         private static void ExportCSV(string str)
         {
             Log.Action("Exporting CSV ...");
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog
+            SaveFileDialog saveFileDialog = new SaveFileDialog
             {
                 InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop),
                 Title = "Select location for exporting *.csv",
@@ -70,16 +70,16 @@ namespace DatabaseTools
                 Filter = "Comma Separated Values (*.csv)|*.csv"
             };
 
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
                     // StreamWriter overwrites an existing file and writes UTF-8.
-                    using (var stream = new StreamWriter(saveFileDialog1.FileName))
+                    using (var stream = new StreamWriter(saveFileDialog.FileName))
                     {
                         stream.WriteLine(str);
                     }
-                    Log.Inf("CSV export complete.\n@" + saveFileDialog1.FileName);
+                    Log.Inf("CSV export complete.\n@" + saveFileDialog.FileName);
                 }
                 catch (IOException ioe)
                 {
@@ -98,9 +98,6 @@ namespace DatabaseTools
         /// </summary>
         public static string CreateQueryFromCSV(string csvSource, string tableName)
         {
-            // returned query on success
-            string query = string.Empty; 
-
             // query for type mapping
             string typeQuery = string.Empty;
 
@@ -203,15 +200,11 @@ namespace DatabaseTools
             }
 
             // assemble the insert query and return it
-            //
-            // column headers:
-            string columnHeaders = string.Join(",", new string[] { columnQuery });
-
             // create statement to add new table
             string createQuery = typeQuery + Environment.NewLine;
 
-            // add inseert query, only when there are values to insert
-            string insertQuery = valueQuery == string.Empty ? string.Empty : $"INSERT INTO {QuoteIdentifier(tableName)} ({columnHeaders}) VALUES {valueQuery}";
+            // add insert query, only when there are values to insert
+            string insertQuery = valueQuery == string.Empty ? string.Empty : $"INSERT INTO {QuoteIdentifier(tableName)} ({columnQuery}) VALUES {valueQuery}";
 
             // return as single query statement
             return createQuery + insertQuery;
