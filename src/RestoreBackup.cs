@@ -102,8 +102,7 @@ namespace DatabaseTools
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string path = openFileDialog.FileName;
-                InputSource.Text = path;
+                InputSource.Text = openFileDialog.FileName;
             }
         }
 
@@ -147,16 +146,13 @@ namespace DatabaseTools
 
         private void BtnDestination_Click(object sender, EventArgs e)
         {
-            string destination = string.Empty;
-
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             // if directory selected
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                destination = folderBrowserDialog.SelectedPath;
                 // Appends the current source file name to the chosen folder, so pick the backup
                 // source first. If the source is still empty, the path ends in a bare separator.
-                InputDestPath.Text = destination + "\\" + System.IO.Path.GetFileName(InputSource.Text);
+                InputDestPath.Text = folderBrowserDialog.SelectedPath + "\\" + System.IO.Path.GetFileName(InputSource.Text);
             }
         }
 
