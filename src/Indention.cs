@@ -58,7 +58,7 @@ namespace DatabaseTools
         {
             // IndentClosing must be exactly one character, or Convert.ToChar throws. This runs on
             // every typed char, even when indenting is off.
-            int closeChar = Convert.ToInt32(Convert.ToChar(IndentClosing)); 
+            int closeChar = Convert.ToChar(IndentClosing);
             if (AllowIndention && e.Char == closeChar) // if the closing char was entered and custom indention is allowed ...
             {
                 int curLine = Editor.LineFromPosition(Editor.CurrentPosition);

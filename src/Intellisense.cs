@@ -24,10 +24,9 @@ namespace DatabaseTools
                 string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
-                    int img = 0;           
                     // ImageIndex marks the word's category by its source file: 0 for types, 1 ddl,
                     // 2 dml, 3 functions, 4 operator and 5 keywords.
-                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                    Snippets.Add(new SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = 0 });
                 }
             }
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\ddl.txt"))
@@ -36,8 +35,7 @@ namespace DatabaseTools
                 string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
-                    int img = 1;         
-                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                    Snippets.Add(new SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = 1 });
                 }
             }
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\dml.txt"))
@@ -46,8 +44,7 @@ namespace DatabaseTools
                 string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
-                    int img = 2;
-                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                    Snippets.Add(new SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = 2 });
                 }
             }
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\functions.txt"))
@@ -56,8 +53,7 @@ namespace DatabaseTools
                 string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
-                    int img = 3;
-                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                    Snippets.Add(new SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = 3 });
                 }
             }
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\operator.txt"))
@@ -66,8 +62,7 @@ namespace DatabaseTools
                 string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
-                    int img = 4;
-                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                    Snippets.Add(new SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = 4 });
                 }
             }
             using (StreamReader sr = new StreamReader(AppData.SnippetsPath + "\\keywords.txt"))
@@ -76,8 +71,7 @@ namespace DatabaseTools
                 string[] items = Regex.Split(data.Trim(), @"[\s\r\n]+");
                 foreach (string item in items)
                 {
-                    int img = 5;
-                    Snippets.Add(new AutocompleteMenuNS.SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = img });
+                    Snippets.Add(new SnippetAutocompleteItem(capitalize ? item.ToUpper() : item.ToLower()) { ImageIndex = 5 });
                 }
             }
         }
